@@ -1,0 +1,17 @@
+namespace PstToNsfConvertor
+{
+    public class FolderInfoClass
+    {
+        public string FolderName
+        {
+            get;
+            set;
+        }
+
+        public string Parent
+        {
+            get;
+            set;
+        }
+    }
+}
