@@ -1905,20 +1905,11 @@ namespace PstToNsfConvertor
                         str.Append("</tr>");
                     }
 
-                    if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[6].Value)))
-                    {
-                        str.Append("<tr>");
-                        str.Append("<td>");
-                        str.Append("Business Address:- " + Convert.ToString(row.Cells[6].Value));
-                        str.Append("</td>");
-                        str.Append("</tr>");
-                    }
-
                     if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[7].Value)))
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Business Phone No:- " + Convert.ToString(row.Cells[7].Value));
+                        str.Append("Business Address:- " + Convert.ToString(row.Cells[7].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1927,7 +1918,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("HomePhoneNo:- " + Convert.ToString(row.Cells[8].Value));
+                        str.Append("Business Phone No:- " + Convert.ToString(row.Cells[8].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1936,7 +1927,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("BusinessFaxNo:- " + Convert.ToString(row.Cells[9].Value));
+                        str.Append("HomePhoneNo:- " + Convert.ToString(row.Cells[9].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1945,7 +1936,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("MobilePhoneNo:- " + Convert.ToString(row.Cells[10].Value));
+                        str.Append("BusinessFaxNo:- " + Convert.ToString(row.Cells[10].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1954,7 +1945,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("HomeAddress:- " + Convert.ToString(row.Cells[11].Value));
+                        str.Append("MobilePhoneNo:- " + Convert.ToString(row.Cells[11].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1963,7 +1954,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Work Address City:- " + Convert.ToString(row.Cells[12].Value));
+                        str.Append("HomeAddress:- " + Convert.ToString(row.Cells[12].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1972,7 +1963,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Work Address:- " + Convert.ToString(row.Cells[13].Value));
+                        str.Append("Work Address City:- " + Convert.ToString(row.Cells[13].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1981,7 +1972,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Work Address Country:- " + Convert.ToString(row.Cells[14].Value));
+                        str.Append("Work Address:- " + Convert.ToString(row.Cells[14].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1990,7 +1981,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Work Address Postal Code:- " + Convert.ToString(row.Cells[15].Value));
+                        str.Append("Work Address Country:- " + Convert.ToString(row.Cells[15].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -1999,7 +1990,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Work Address State:- " + Convert.ToString(row.Cells[16].Value));
+                        str.Append("Work Address Postal Code:- " + Convert.ToString(row.Cells[16].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -2008,58 +1999,58 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Work Address Street:- " + Convert.ToString(row.Cells[17].Value));
+                        str.Append("Work Address State:- " + Convert.ToString(row.Cells[17].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
-
 
                     if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[18].Value)))
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Department:- " + Convert.ToString(row.Cells[18].Value));
+                        str.Append("Work Address Street:- " + Convert.ToString(row.Cells[18].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
-
 
 
                     if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[19].Value)))
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Home Address City:- " + Convert.ToString(row.Cells[19].Value));
+                        str.Append("Department:- " + Convert.ToString(row.Cells[19].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
+
 
 
                     if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[20].Value)))
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Home Address Country:- " + Convert.ToString(row.Cells[20].Value));
+                        str.Append("Home Address City:- " + Convert.ToString(row.Cells[20].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
-
 
 
                     if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[21].Value)))
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Home Address Postal Code:- " + Convert.ToString(row.Cells[21].Value));
+                        str.Append("Home Address Country:- " + Convert.ToString(row.Cells[21].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
+
+
 
                     if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[22].Value)))
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Home Address State:- " + Convert.ToString(row.Cells[22].Value));
+                        str.Append("Home Address Postal Code:- " + Convert.ToString(row.Cells[22].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -2068,7 +2059,7 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Home Address Street:- " + Convert.ToString(row.Cells[23].Value));
+                        str.Append("Home Address State:- " + Convert.ToString(row.Cells[23].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -2077,7 +2068,16 @@ namespace PstToNsfConvertor
                     {
                         str.Append("<tr>");
                         str.Append("<td>");
-                        str.Append("Home Fax:- " + Convert.ToString(row.Cells[24].Value));
+                        str.Append("Home Address Street:- " + Convert.ToString(row.Cells[24].Value));
+                        str.Append("</td>");
+                        str.Append("</tr>");
+                    }
+
+                    if (!string.IsNullOrEmpty(Convert.ToString(row.Cells[25].Value)))
+                    {
+                        str.Append("<tr>");
+                        str.Append("<td>");
+                        str.Append("Home Fax:- " + Convert.ToString(row.Cells[25].Value));
                         str.Append("</td>");
                         str.Append("</tr>");
                     }
@@ -2991,7 +2991,7 @@ namespace PstToNsfConvertor
 
                 try
                 {
-                    mapi.ProfessionalInfo.Title = dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells["Title"].Value.ToString();
+                    mapi.ProfessionalInfo.Title = dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells["JobTitle"].Value.ToString();
                 }
 
                 catch

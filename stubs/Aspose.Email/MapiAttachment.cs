@@ -19,9 +19,9 @@ namespace Aspose.Email.Outlook
             {
                 LongFileName = MapiMessage.Text(properties, 0x3001);
             }
+            // The data of a file; an attached message (an object, not binary) has none here
             MapiProperty data;
-            _data = properties.TryGetValue(0x3701, out data) ? data.Value as byte[] : null;
-            _data = _data ?? new byte[0];
+            _data = properties.TryGetValue(0x3701, out data) && (data.Tag & 0xFFFF) == 0x0102 ? (byte[])data.Value : new byte[0];
         }
 
         public string LongFileName { get; private set; }
