@@ -1,5 +1,6 @@
 // Stand-in for Aspose.Email (a paid library): a PST file opened through Debian's libpff.
-// libpff is not thread-safe, so every call into it holds this storage's lock.
+// The program reads a folder on a thread of its own while its window thread extracts messages, so
+// every call into libpff for this file holds this storage's lock.
 using System;
 using System.IO;
 using Aspose.Email.Outlook;
@@ -8,6 +9,7 @@ namespace Aspose.Email.Outlook.Pst
 {
     public class PersonalStorage : IDisposable
     {
+        private readonly object _lock = new object();
         private IntPtr _file;
 
         private PersonalStorage(IntPtr file)
@@ -39,7 +41,7 @@ namespace Aspose.Email.Outlook.Pst
         {
             get
             {
-                lock (this)
+                lock (_lock)
                 {
                     IntPtr root = IntPtr.Zero;
                     if (Pff.libpff_file_get_root_folder(Handle, ref root, IntPtr.Zero) != 1)
@@ -88,7 +90,7 @@ namespace Aspose.Email.Outlook.Pst
 
         internal T Read<T>(uint identifier, Func<IntPtr, T> read)
         {
-            lock (this)
+            lock (_lock)
             {
                 IntPtr item = IntPtr.Zero;
                 if (Pff.libpff_file_get_item_by_identifier(Handle, identifier, ref item, IntPtr.Zero) != 1)
@@ -120,7 +122,7 @@ namespace Aspose.Email.Outlook.Pst
 
         public void Dispose()
         {
-            lock (this)
+            lock (_lock)
             {
                 if (_file != IntPtr.Zero)
                 {

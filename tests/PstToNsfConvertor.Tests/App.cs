@@ -13,13 +13,20 @@ using Xunit;
 
 namespace PstToNsfConvertor.Tests
 {
-    // Starts the program from its own Main on a thread of its own, then drives its forms as a user
-    // would: through their buttons and handlers, on the window thread.
+    // Starts the program from its own Main, then drives its forms as a user would: through their
+    // handlers, on the window thread.
     sealed class App : IDisposable
     {
         public static readonly string Temp = Path.Combine(Path.GetTempPath(), "pst2nsf-tests-" + Process.GetCurrentProcess().Id);
 
-        // The trial is recorded in a folder of the tests' own, fresh for each run.
+        // The trial's record of the first run, as the licensing stand-in keeps it.
+        static readonly string TrialRecord = Path.Combine(Temp, "config", "LorsaRix", "PstToNsfConverter-V1.trial");
+
+        // Every run of the program uses one window thread, as Mono keeps some of its window state with
+        // the first thread that opened a window.
+        static readonly BlockingCollection<Action> Runs = new BlockingCollection<Action>();
+
+        // The trial is recorded in a folder of the tests' own, fresh for each test run.
         static App()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Temp, "config"));
@@ -51,16 +58,12 @@ namespace PstToNsfConvertor.Tests
             return Path.Combine(Temp, Guid.NewGuid().ToString("N") + "-" + name);
         }
 
-        // Every run of the program uses one window thread, as the windowing system keeps some of its
-        // state with the first thread that opened a window.
-        static readonly BlockingCollection<Action> Runs = new BlockingCollection<Action>();
-
         readonly ManualResetEvent ended = new ManualResetEvent(false);
         readonly Form[] before = Application.OpenForms.Cast<Form>().ToArray();
         public readonly MainForm Main;
 
-        // The trial's record of the first run, as the licensing stand-in keeps it.
-        static readonly string TrialRecord = Path.Combine(Temp, "config", "LorsaRix", "PstToNsfConverter-V1.trial");
+        // What the trial nag said.
+        public readonly string Nag;
 
         // Starts the program, opens the given sample (or cancels the file dialog) and goes on with the
         // trial; an expired trial is one whose first run lies 30 days back.
@@ -92,8 +95,9 @@ namespace PstToNsfConvertor.Tests
                 Run(browse, () => Field<TextBox>(browse, "txtPath").Text = Sample(sample));
                 Start(browse, "btnOpen_Click");
             }
-            Nag = Get(Wait<frmNag>(), () => Field<Label>(Wait<frmNag>(), "lblTrial").Text);
-            Start(Wait<frmNag>(), "btnContinue_Click");
+            frmNag nag = Wait<frmNag>();
+            Nag = Get(nag, () => Field<Label>(nag, "lblTrial").Text);
+            Start(nag, "btnContinue_Click");
             Main = Wait<MainForm>();
             if (expired)
             {
@@ -106,9 +110,6 @@ namespace PstToNsfConvertor.Tests
                 WaitForGrid();
             }
         }
-
-        // What the trial nag said.
-        public readonly string Nag;
 
         public bool Running
         {
@@ -181,25 +182,21 @@ namespace PstToNsfConvertor.Tests
 
         // Calls one of a form's own methods, as its events do; Start goes on while the test waits
         // for what the method opens, Call returns when it is done.
-        public void Start(Control form, string method, params object[] args)
+        public void Start(Control form, string method)
         {
             Until(() => form.InvokeRequired);
-            form.BeginInvoke((MethodInvoker)(() => Handler(form, method).Invoke(form, Arguments(args))));
+            form.BeginInvoke((MethodInvoker)(() => Handle(form, method)));
         }
 
-        public object Call(Control form, string method, params object[] args)
+        public void Call(Control form, string method)
         {
-            return Get(form, () => Handler(form, method).Invoke(form, Arguments(args)));
+            Run(form, () => Handle(form, method));
         }
 
-        static MethodInfo Handler(Control form, string method)
+        static void Handle(Control form, string method)
         {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-        }
-
-        static object[] Arguments(object[] args)
-        {
-            return args.Length == 0 ? new object[] { null, EventArgs.Empty } : args;
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         public static T Field<T>(object target, string name)
@@ -223,7 +220,6 @@ namespace PstToNsfConvertor.Tests
             {
                 reader.Join();
             }
-            Run(Main, () => Application.DoEvents());
         }
 
         public DataGridView Grid
@@ -290,7 +286,7 @@ namespace PstToNsfConvertor.Tests
             File.Delete(TrialRecord);
             // The next run gets the window thread without this run's forms and their timers.
             Form[] forms = Forms();
-            Runs.Add(() => Array.ForEach(forms, f => f.Dispose()));
+            Runs.Add(() => Array.ForEach(forms, form => form.Dispose()));
         }
     }
 }
