@@ -15,8 +15,7 @@ namespace Aspose.Email.Outlook.Pst
         {
             _storage = storage;
             _identifier = Pff.Identifier(folder);
-            MapiProperty name;
-            DisplayName = Pff.ReadRecordSet(folder, 0).TryGetValue(0x3001, out name) ? name.ToString() : string.Empty;
+            DisplayName = MapiMessage.Text(Pff.ReadRecordSet(folder, 0), 0x3001);
             _fullPath = parentPath == null ? string.Empty : parentPath + "\\" + DisplayName;
             int count;
             ContentCount = Pff.libpff_folder_get_number_of_sub_messages(folder, out count, IntPtr.Zero) == 1 ? count : 0;
