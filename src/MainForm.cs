@@ -36,6 +36,7 @@ namespace PstToNsfConvertor
         public MainForm()
         {
             InitializeComponent();
+            toolStripTextBox1.TextBox.MinimumSize = new Size(365, 0);
             // Create constants for the form about box and license check
             _version = Assembly.GetExecutingAssembly().GetName().Version.Major.ToString();
             _productCode = "PstToNsfConverter-V" + _version;
@@ -429,6 +430,7 @@ namespace PstToNsfConvertor
                     }
 
                     Mypst = PersonalStorage.FromFile(GPSTName);
+                    Mypst_Copy = Mypst;
                 }
 
                 string FullPath = path;
@@ -1746,7 +1748,7 @@ namespace PstToNsfConvertor
             {
                 if (dataGridView1.Rows[e.RowIndex].Cells[0].Value != null)
                 {
-                    int Index = Convert.ToInt32(dataGridView1.Rows[e.RowIndex].Cells[0].Value);
+                    int Index = e.RowIndex;
                     DisplayMessageDetails(Index);
                     SetButtonStyle(toolWebPreview);
                 }

@@ -124,6 +124,7 @@ namespace PstToNsfConvertor.Tests
                 app.Select("Inbox(8)");
                 ToolStripTextBox search = App.Field<ToolStripTextBox>(app.Main, "toolStripTextBox1");
                 System.Func<int> visible = () => app.Get(app.Main, () => app.Grid.Rows.Cast<DataGridViewRow>().Count(r => r.Visible));
+                Assert.Equal(365, app.Get(app.Main, () => search.Bounds.Width));
                 app.Run(app.Main, () => search.Text = "Tes");
                 Assert.Equal(8, visible());
                 app.Run(app.Main, () => search.Text = "Test Message");
@@ -137,14 +138,16 @@ namespace PstToNsfConvertor.Tests
         }
 
         [Fact]
-        public void SortingByAColumnRenumbersTheRows()
+        public void SortingByAColumnRenumbersTheRowsAndPreviewsTheEnteredOne()
         {
-            using (var app = new App())
+            using (var app = new App("contacts.pst"))
             {
-                app.Select("Inbox(8)");
-                app.Run(app.Main, () => app.Grid.Sort(app.Grid.Columns["Subject"], ListSortDirection.Ascending));
-                Assert.Equal(app.Column("Subject").OrderBy(s => s, System.StringComparer.CurrentCulture).ToArray(), app.Column("Subject"));
-                Assert.Equal(Enumerable.Range(1, 8).Select(n => n.ToString()).ToArray(), app.Column("SNo"));
+                app.Select("Contacts(6)");
+                app.Run(app.Main, () => app.Grid.Sort(app.Grid.Columns["FullName"], ListSortDirection.Descending));
+                Assert.Equal(app.Column("FullName").OrderByDescending(s => s, System.StringComparer.CurrentCulture).ToArray(), app.Column("FullName"));
+                Assert.Equal(Enumerable.Range(1, 6).Select(n => n.ToString()).ToArray(), app.Column("SNo"));
+                app.ClickRow("FullName", "Wichert Kroos");
+                Assert.Equal("Display Name:- Wichert Kroos", Text(app, "lblEmail"));
             }
         }
     }

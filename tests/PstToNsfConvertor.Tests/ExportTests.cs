@@ -8,7 +8,7 @@ namespace PstToNsfConvertor.Tests
 {
     public class ExportTests
     {
-        static ConvertForm Export(App app, string nsfPath)
+        internal static ConvertForm Export(App app, string nsfPath)
         {
             app.Start(app.Main, "btnSave_Click");
             ConvertForm convert = app.Wait<ConvertForm>(f => f.Visible);

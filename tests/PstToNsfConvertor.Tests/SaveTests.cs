@@ -33,6 +33,20 @@ namespace PstToNsfConvertor.Tests
         }
 
         [Fact]
+        public void AMailIsSavedAsMsgAfterAnExport()
+        {
+            using (var app = new App())
+            {
+                ConvertForm convert = ExportTests.Export(app, App.TempFile("mail.nsf"));
+                app.Call(convert, "btnConvert_Click");
+                app.Run(convert, convert.Close);
+                app.Select("Inbox(8)");
+                app.ClickRow("Subject", "Multiple attachments");
+                Assert.Contains("Sunset.jpg", Encoding.Unicode.GetString(File.ReadAllBytes(Save(app, "contextMenuMSG_Click", "saveFileDialog1", "mail.msg"))));
+            }
+        }
+
+        [Fact]
         public void AMailSavedAsEmlIsAMimeFile()
         {
             using (var app = new App())

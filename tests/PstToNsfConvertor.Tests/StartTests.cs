@@ -21,6 +21,7 @@ namespace PstToNsfConvertor.Tests
             {
                 Assert.Equal("Trial version: the trial has expired.", app.Nag);
                 app.Wait<Feedback>(f => f.Visible);
+                app.Until(() => !app.Main.Visible);
             }
         }
     }
