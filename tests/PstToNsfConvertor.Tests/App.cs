@@ -59,7 +59,7 @@ namespace PstToNsfConvertor.Tests
         }
 
         readonly ManualResetEvent ended = new ManualResetEvent(false);
-        readonly Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+        readonly Form[] before = OpenForms();
         public readonly MainForm Main;
 
         // What the trial nag said.
@@ -119,7 +119,22 @@ namespace PstToNsfConvertor.Tests
         // The forms this run of the program has open.
         Form[] Forms()
         {
-            return Application.OpenForms.Cast<Form>().ToArray().Except(before).Where(f => !f.IsDisposed).ToArray();
+            return OpenForms().Except(before).Where(f => !f.IsDisposed).ToArray();
+        }
+
+        // Reads the open forms again where the window thread opened or closed one meanwhile.
+        static Form[] OpenForms()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
         }
 
         public T Wait<T>(Func<T, bool> match = null) where T : Form
