@@ -281,7 +281,7 @@ namespace PstToNsfConvertor
             int tmpIndex = 0;
 
             //get the position
-            while (tmpIndex < 30)
+            while (tmpIndex < int.MaxValue)
             {
                 try
                 {
@@ -291,7 +291,7 @@ namespace PstToNsfConvertor
                 catch
                 {
                     nodepos = tmpIndex - 1;
-                    tmpIndex = 100;
+                    tmpIndex = int.MaxValue;
                 }
             }
 
@@ -1351,7 +1351,7 @@ namespace PstToNsfConvertor
                                 l++;
 
 
-                                string senderName = messageInfo.SenderRepresentativeName.ToString();
+                                string senderName = messageInfo.SenderRepresentativeName;
                                 string Subject = messageInfo.Subject;
 
                                 if (senderName == null)
@@ -1416,8 +1416,8 @@ namespace PstToNsfConvertor
 
 
 
-                                string senderName = messageInfo.SenderRepresentativeName.ToString();
-                                string DisplayTo = messageInfo.DisplayTo.ToString();
+                                string senderName = messageInfo.SenderRepresentativeName;
+                                string DisplayTo = messageInfo.DisplayTo;
                                 string Subject = messageInfo.Subject;
 
                                 if (senderName == null)
@@ -2246,7 +2246,10 @@ namespace PstToNsfConvertor
         {
             try
             {
-                folderBrowserDialog2.ShowDialog();
+                if (folderBrowserDialog2.ShowDialog() == DialogResult.Cancel)
+                {
+                    return;
+                }
                 string selectedPath = folderBrowserDialog2.SelectedPath;
 
                 MapiAttachmentCollection acoll = Gmsg.Attachments;
@@ -3184,6 +3187,15 @@ namespace PstToNsfConvertor
                 c.Gpst = GPSTName;
             }
             c.ShowDialog();
+
+            try
+            {
+                Mypst = PersonalStorage.FromFile(c.Gpst);
+                Mypst_Copy = Mypst;
+            }
+            catch
+            {
+            }
         }
 
         private void PrintRecursive(TreeNode treeNode)

@@ -37,11 +37,11 @@ namespace PstToNsfConvertor.Tests
         {
             using (var app = new App())
             {
+                app.Select("Inbox(8)");
+                app.ClickRow("Subject", "Multiple attachments");
                 ConvertForm convert = ExportTests.Export(app, App.TempFile("mail.nsf"));
                 app.Call(convert, "btnConvert_Click");
                 app.Run(convert, convert.Close);
-                app.Select("Inbox(8)");
-                app.ClickRow("Subject", "Multiple attachments");
                 Assert.Contains("Sunset.jpg", Encoding.Unicode.GetString(File.ReadAllBytes(Save(app, "contextMenuMSG_Click", "saveFileDialog1", "mail.msg"))));
             }
         }
