@@ -45,7 +45,7 @@ namespace PstToNsfConvertor
             _formCaption = _productName + " " + _version + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString();
             _companyName = "LorsaRix";
             _trialDays = 15;
-            GuiException.ProgramName = "lorsaRix PstToNsfConverter";
+            GuiException.ProgramName = _productName;
         }
 
         private void MainForm_Shown(object sender, EventArgs e)
@@ -1338,13 +1338,13 @@ namespace PstToNsfConvertor
                             {
                                 BindContextMenu("other");
 
-                                var iVexmsg = Mypst.ExtractMessage(messageInfo);
+                                var mapiMessage = Mypst.ExtractMessage(messageInfo);
 
                                 Aspose.Email.Outlook.MailMessageInterpretor interpretor
                                     = Aspose.Email.Outlook.MailMessageInterpretorFactory.Instance
-                                    .GetIntepretor(iVexmsg.MessageClass);
+                                    .GetIntepretor(mapiMessage.MessageClass);
 
-                                Aspose.Email.Mail.MailMessage message = interpretor.Interpret(iVexmsg);
+                                Aspose.Email.Mail.MailMessage message = interpretor.Interpret(mapiMessage);
 
                                 lstMail.Add(message);
 
@@ -1382,7 +1382,7 @@ namespace PstToNsfConvertor
 
                                 try
                                 {
-                                    objCalendar.DDate = iVexmsg.DeliveryTime.ToString();
+                                    objCalendar.DDate = mapiMessage.DeliveryTime.ToString();
                                 }
                                 catch
                                 {
@@ -1395,13 +1395,13 @@ namespace PstToNsfConvertor
                             {
                                 BindContextMenu("other");
 
-                                var iVexmsg = Mypst.ExtractMessage(messageInfo);
+                                var mapiMessage = Mypst.ExtractMessage(messageInfo);
 
                                 Aspose.Email.Outlook.MailMessageInterpretor interpretor =
                                     Aspose.Email.Outlook.MailMessageInterpretorFactory.Instance
-                                    .GetIntepretor(iVexmsg.MessageClass);
+                                    .GetIntepretor(mapiMessage.MessageClass);
 
-                                Aspose.Email.Mail.MailMessage message = interpretor.Interpret(iVexmsg);
+                                Aspose.Email.Mail.MailMessage message = interpretor.Interpret(mapiMessage);
 
 
 
@@ -1452,7 +1452,7 @@ namespace PstToNsfConvertor
 
                                 try
                                 {
-                                    objTasks.DDate = iVexmsg.DeliveryTime.ToString();
+                                    objTasks.DDate = mapiMessage.DeliveryTime.ToString();
                                 }
                                 catch
                                 {
@@ -1464,13 +1464,13 @@ namespace PstToNsfConvertor
                             {
                                 BindContextMenu("other");
 
-                                var iVexmsg = Mypst.ExtractMessage(messageInfo);
+                                var mapiMessage = Mypst.ExtractMessage(messageInfo);
 
                                 Aspose.Email.Outlook.MailMessageInterpretor interpretor =
                                     Aspose.Email.Outlook.MailMessageInterpretorFactory.Instance
-                                    .GetIntepretor(iVexmsg.MessageClass);
+                                    .GetIntepretor(mapiMessage.MessageClass);
 
-                                Aspose.Email.Mail.MailMessage message = interpretor.Interpret(iVexmsg);
+                                Aspose.Email.Mail.MailMessage message = interpretor.Interpret(mapiMessage);
 
 
                                 k++;
@@ -1494,7 +1494,7 @@ namespace PstToNsfConvertor
 
                                 try
                                 {
-                                    objNotes.DDate = iVexmsg.DeliveryTime.ToString();
+                                    objNotes.DDate = mapiMessage.DeliveryTime.ToString();
                                 }
                                 catch
                                 {
@@ -1509,13 +1509,13 @@ namespace PstToNsfConvertor
                             {
                                 BindContextMenu("other");
 
-                                var iVexmsg = Mypst.ExtractMessage(messageInfo.EntryIdString);
+                                var mapiMessage = Mypst.ExtractMessage(messageInfo.EntryIdString);
 
                                 Aspose.Email.Outlook.MailMessageInterpretor interpretor =
                                     Aspose.Email.Outlook.MailMessageInterpretorFactory.Instance
-                                    .GetIntepretor(iVexmsg.MessageClass);
+                                    .GetIntepretor(mapiMessage.MessageClass);
 
-                                Aspose.Email.Mail.MailMessage message = interpretor.Interpret(iVexmsg);
+                                Aspose.Email.Mail.MailMessage message = interpretor.Interpret(mapiMessage);
 
                                 if (intAllCount > -1)
                                 {
@@ -1623,13 +1623,13 @@ namespace PstToNsfConvertor
 
                                 try
                                 {
-                                    if (iVexmsg.TransportMessageHeaders == null)
+                                    if (mapiMessage.TransportMessageHeaders == null)
                                     {
                                         obj.Header = "No Header Information Found";
                                     }
                                     else
                                     {
-                                        obj.Header = iVexmsg.TransportMessageHeaders.Trim();
+                                        obj.Header = mapiMessage.TransportMessageHeaders.Trim();
                                     }
                                 }
                                 catch
@@ -1639,7 +1639,7 @@ namespace PstToNsfConvertor
 
                                 try
                                 {
-                                    foreach (MapiProperty property in iVexmsg.Properties.Values)
+                                    foreach (MapiProperty property in mapiMessage.Properties.Values)
                                     {
                                         string x = property.PropertyTagName.ToLower();
 
@@ -1691,7 +1691,7 @@ namespace PstToNsfConvertor
 
                                 try
                                 {
-                                    obj.DDate = iVexmsg.DeliveryTime.ToString();
+                                    obj.DDate = mapiMessage.DeliveryTime.ToString();
                                 }
                                 catch
                                 {
